@@ -305,7 +305,7 @@ namespace FamilyHotelWuBook
             }
             // each room
             List<B2011GetBookingResponse.BookingRoom> bookingRooms = new List<B2011GetBookingResponse.BookingRoom>();
-            object[] bookedRooms = (object[])xmlRpcBooking["booked_rooms"];
+            object[] bookedRooms = (object[])xmlRpcBooking["booked_rooms"] ?? new object[0];
             var firstRoom = true;
             foreach (XmlRpcStruct bookedRoom in bookedRooms)
             {
@@ -372,9 +372,9 @@ namespace FamilyHotelWuBook
                     stay.to = to.AddDays(1).ToString("yyyy-MM-dd");
                 }
 
-                // This is a sum of one unit price per stay, not per night, and it must be taken
+                // This is the sum of every night's price, and it must be taken
                 // before any stay price is raised by the tax step below.
-                var totalDailyPrices = stays.Sum(s => s.unitPrice);
+                var totalDailyPrices = roomDays.Sum(d => ConvertAsDecimal(((XmlRpcStruct)d)["price"]));
 
                 foreach(var stay2 in stays)
                 {

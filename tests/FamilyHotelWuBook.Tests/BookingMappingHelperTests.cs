@@ -148,6 +148,11 @@ namespace FamilyHotelWuBook.Tests
             Assert.Equal(ActionList.Cancel, booking.action);
             Assert.Equal(ActionList.Cancel, Assert.Single(booking.rooms).status);
 
+            reservation.Remove("booked_rooms");
+            booking = BookingMappingHelper.Convert(reservation, null, new ChannelInfo(), true);
+            Assert.Equal(ActionList.Cancel, booking.action);
+            Assert.Empty(booking.rooms);
+
             reservation["was_modified"] = 1;
             Assert.Null(BookingMappingHelper.Convert(reservation, null, new ChannelInfo(), true));
         }
@@ -220,8 +225,8 @@ namespace FamilyHotelWuBook.Tests
         [Fact]
         public void RoomTaxesAreSpreadOverStaysWhenVatIsNotIncluded()
         {
-            XmlRpcStruct room = Room(101, Day("10/03/2026", 7, 60), Day("11/03/2026", 7, 40));
-            room["ancillary"] = new XmlRpcStruct { { "taxes", 10 } };
+            XmlRpcStruct room = Room(101, Day("10/03/2026", 7, 60), Day("11/03/2026", 7, 40), Day("12/03/2026", 7, 40));
+            room["ancillary"] = new XmlRpcStruct { { "taxes", 14 } };
             XmlRpcStruct reservation = Reservation();
             reservation["booked_rooms"] = new object[] { room };
             reservation["channel_data"] = new XmlRpcStruct { { "vat_included", "0" } };
