@@ -410,10 +410,10 @@ namespace FamilyHotelWuBook
                     {
                         if (bookedRoom.Contains("ancillary") && bookedRoom["ancillary"] is XmlRpcStruct)
                         {
-                            XmlRpcStruct ancillary1 = (XmlRpcStruct)bookedRoom["ancillary"];
-                            if (ancillary1.Contains("taxes") && !string.IsNullOrEmpty(ancillary1["taxes"].ToString()))
+                            XmlRpcStruct ancillary = (XmlRpcStruct)bookedRoom["ancillary"];
+                            if (ancillary.Contains("taxes") && !string.IsNullOrEmpty(ancillary["taxes"].ToString()))
                             {
-                                decimal taxes =  ConvertAsDecimal(ancillary1["taxes"]);
+                                decimal taxes =  ConvertAsDecimal(ancillary["taxes"]);
                                 // The booked room's taxes amount is spread over the stays in
                                 // proportion to each stay's unit price. Example: stays at 60 and
                                 // 40 (total 100) with taxes 10 become 66.00 and 44.00.
@@ -577,13 +577,13 @@ namespace FamilyHotelWuBook
                                     extra.inclusive = 0;
 
                                     // Quantity
-                                    double p, t;
-                                    if (double.TryParse(addon["price per unit"].ToString(), out p) && double.TryParse(addon["total price"].ToString(), out t) && p != 0)
+                                    double pricePerUnit, totalPrice;
+                                    if (double.TryParse(addon["price per unit"].ToString(), out pricePerUnit) && double.TryParse(addon["total price"].ToString(), out totalPrice) && pricePerUnit != 0)
                                     {
                                         // Quantity is total price divided by unit price, rounded
                                         // down. Example: total 25, unit 10 gives 2, so the unit
                                         // price becomes 12.50.
-                                        extra.quantity = System.Convert.ToInt32(Math.Truncate(t / p));
+                                        extra.quantity = System.Convert.ToInt32(Math.Truncate(totalPrice / pricePerUnit));
                                     }
                                     else
                                         extra.quantity = 1;
