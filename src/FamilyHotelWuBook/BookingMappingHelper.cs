@@ -117,7 +117,7 @@ namespace FamilyHotelWuBook
             {
                 booking.paidAmount = ConvertAsDecimal(xmlRpcBooking["payment_gateway_fee"]);
             }
-            booking.dueAmount = (decimal)0.0;
+            booking.dueAmount = 0m;
 
             booking.paxCount = (int)xmlRpcBooking["men"] + (int)xmlRpcBooking["children"];
 
@@ -548,7 +548,7 @@ namespace FamilyHotelWuBook
                                 // nights from minDate to maxDate inclusive. Example: price 60,
                                 // quantity 2, nights on the 1st to the 3rd: 60 / (2 * 3) = 10.00.
                                 // Here extra.to is the last night, not the day after.
-                                extra.unitPrice = Math.Round(ConvertAsDecimal(addon["price"]) / (decimal)(extra.quantity * (int)((maxDate-minDate).TotalDays + 1)), 2);
+                                extra.unitPrice = Math.Round(ConvertAsDecimal(addon["price"]) / (extra.quantity * (int)((maxDate-minDate).TotalDays + 1)), 2);
                             }
                             else
                             {                                
